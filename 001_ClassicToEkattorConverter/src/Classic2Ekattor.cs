@@ -108,11 +108,11 @@ namespace ClassicToEkattorConverter
                 }     
                                    
                 // Greedy matching. Each pass starts a window at the current character and keeps
-                // appending the next character while the lookup on the widened window does not
-                // return a single space. On each successful widening, count moves past the
-                // absorbed character and fnlChar holds the latest mapped result. For example, with
-                // source "ab", "a" is looked up first, then "ab". If "ab" maps to something other
-                // than " ", both characters are consumed in one pass.
+                // appending the next character while the widened window has an entry, that is,
+                // while its lookup gives something other than the window itself. On each
+                // successful widening, count moves past the absorbed character and fnlChar holds
+                // the latest mapped result. For example, with source "ab", "a" is looked up first,
+                // then "ab". If "ab" has an entry, both characters are consumed in one pass.
                 for(int count=0; count <= (texArrayStr.Length); count++)  
                 {
                     fnlChar = "";
@@ -121,9 +121,8 @@ namespace ClassicToEkattorConverter
                     str5 = FindChar(str3);
                     fnlChar = str5;                   
 
-                    // Ends when a lookup yields exactly " " or count reaches the end of the array.
-                    // FindChar returns its input when no row matches, so a miss does not by itself
-                    // stop the widening.
+                    // Ends at the first widened window with no entry, or when count reaches the
+                    // end of the array. FindChar returns its input when no row matches.
                     do
                     {
                         if (count < texArrayStr.Length)
@@ -136,9 +135,9 @@ namespace ClassicToEkattorConverter
                                 str3 = texArrayStr[count + 1];
                                 str4 += str3;
                                 str5 = FindChar(str4);
-                                // A single-space result is the stop signal. It is not applied, so
+                                // A window with no entry is the stop signal. It is not applied, so
                                 // fnlChar keeps the last mapping that was accepted.
-                                if (str5 != " ")
+                                if (str5 != str4)
                                 {
                                     fnlChar = str5;
                                     count++;
@@ -153,7 +152,7 @@ namespace ClassicToEkattorConverter
                             }
                         }                       
                     }
-                    while (str5 != " "&& (count < texArrayStr.Length));
+                    while (str5 != str4 && (count < texArrayStr.Length));
                    
                     // Each pass appends exactly one mapped chunk, which may be longer or shorter
                     // than the characters it consumed.
@@ -1461,8 +1460,7 @@ namespace ClassicToEkattorConverter
                 case "™":
                     result = "™";
                     break;
-                // A lone space maps to a lone space. That " " result is what the caller's widening
-                // loop treats as its stop signal.
+                // A lone space maps to a lone space.
                 case " ":
                     result = " ";
                     break;    
@@ -1576,7 +1574,7 @@ namespace ClassicToEkattorConverter
                 }
 
                 // The same greedy widening as in Start_Click. A window keeps growing while
-                // FindChar1 does not return a single space.
+                // FindChar1 has an entry for it.
                 for (int count = 0; count <= (texArrayStr.Length); count++)
                 {
                     fnlChar = "";
@@ -1594,7 +1592,7 @@ namespace ClassicToEkattorConverter
                                 str3 = texArrayStr[count + 1];
                                 str4 += str3;
                                 str5 = FindChar1(str4);
-                                if (str5 != " ")
+                                if (str5 != str4)
                                 {
                                     fnlChar = str5;
                                     count++;
@@ -1609,7 +1607,7 @@ namespace ClassicToEkattorConverter
                             }
                         }
                     }
-                    while (str5 != " " && (count < texArrayStr.Length));
+                    while (str5 != str4 && (count < texArrayStr.Length));
 
                     convString += fnlChar;
                 }

@@ -44,6 +44,7 @@ namespace ClassicToUnicodeConverter
         {
             label1.Visible = true;
             progressBar1.Visible = true;
+            timer1.Start();
             // progressBar1.Maximum is 1000, so 30 shows 3 percent. timer1_Tick needs the value to
             // stay a multiple of 5.
             progressBar1.Value = 30;
@@ -350,7 +351,7 @@ namespace ClassicToUnicodeConverter
                     break;
                 case "#": switch_text = "#";
                     break;
-                case "&amp;": 
+                case "&": 
                     switch_text =  "্\u200C";
                     break;
                 case "(": 
@@ -904,13 +905,13 @@ namespace ClassicToUnicodeConverter
                     switch_text =  "ড়";
                     break;
                 case "’": 
-                    switch_text =  "্হ";
+                    switch_text =  "্থ";
                     break;
                 case "”": 
                     switch_text =  "চ্";
                     break;
                 case "•": 
-                    switch_text =  "ঙ";
+                    switch_text =  "ঙ্";
                     break;
                 case "‹": 
                     switch_text = "্ক";

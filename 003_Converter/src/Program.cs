@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace Converter
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // Form1 does the whole conversion on this STA thread, including the Word COM calls.
+            Application.Run(new Form1());
+        }
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassicToEkattorConverter;
+using Xunit;
+
+public class ClassicToEkattorConverterTests
+{
+    [Fact]
+    public void EkattorToClassicMapsEachCharacter()
+    {
+        string file = Driver.NewDocument("ĄĆ ą\r\nĈ");
+
+        var messages = Driver.Click(new Classic2Ekattor(), "Ekattor To Classic", file);
+
+        Assert.Empty(messages);
+        Assert.Equal(new[] { "kÖNª Nœy", "Nœ" }, File.ReadAllLines(file + "_conv_Ekattor.doc"));
+    }
+
+    [Fact]
+    public void ClassicToEkattorMapsRunsThroughCharCombinationXml()
+    {
+        string file = Driver.NewDocument("kÖ Nœy\r\nNªæ");
+
+        var messages = Driver.Click(new Classic2Ekattor(), "Classic To Ekattor", file);
+
+        Assert.Empty(messages);
+        Assert.Equal(new[] { "Ą ą", "ć" }, File.ReadAllLines(file + "_conv_Ekattor.doc"));
+    }
+
+    [Fact]
+    public void WideningStopsAtTheFirstWindowWithoutEntry()
+    {
+        // "kÖx" wins over "kÖ" and "k"; "kÖk" has no entry, so "kÖ" is kept and "k" starts again;
+        // "&" has no entry and passes through; the empty paragraph stays.
+        string file = Driver.NewDocument("kÖx&kÖk\r\n\r\nN");
+
+        Driver.Click(new Classic2Ekattor(), "Classic To Ekattor", file);
+
+        Assert.Equal(new[] { "Ừ&Ąś", "", "Ł" }, File.ReadAllLines(file + "_conv_Ekattor.doc"));
+    }
+
+    [Fact]
+    public void InputCombinationSavesRowsThatFindCharUses()
+    {
+        string table = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "CharCombination.xml");
+        string saved = File.ReadAllText(table);
+        var main = new Classic2Ekattor();
+        try
+        {
+            typeof(Classic2Ekattor).GetMethod("btnLnkInputComb_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(main, new object[] { null, EventArgs.Empty });
+            var form = Application.OpenForms.OfType<frmInputCombination>().Single();
+            var grid = Driver.All(form).OfType<DataGridView>().Single();
+            ((DataTable)grid.DataSource).Rows.Add("Kq©", "Ǻ");
+            Driver.All(form).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            form.Close();
+
+            Assert.Equal("Ǻ", main.FindChar("Kq©"));
+            Assert.Equal("Ą", main.FindChar("kÖ"));
+        }
+        finally
+        {
+            File.WriteAllText(table, saved);
+            main.Dispose();
+        }
+    }
+}
