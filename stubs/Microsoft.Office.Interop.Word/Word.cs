@@ -1,6 +1,6 @@
 // Stand-in for Microsoft Word, which the three converters drive through its interop assembly.
-// There is no Word and no COM here: a document is a plain UTF-8 text file, whose paragraphs Word's
-// Content.Text gives each ended by '\r'. Fonts are kept on the selection only; a text file holds none.
+// There is no Word and no COM here: a document is a plain UTF-8 text file, and Content.Text gives
+// its lines as paragraphs, each ended by '\r'. Fonts set on the selection are not saved.
 using System.IO;
 using System.Text;
 
