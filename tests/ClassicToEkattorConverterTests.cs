@@ -55,11 +55,25 @@ public class ClassicToEkattorConverterTests
                 .Invoke(main, new object[] { null, EventArgs.Empty });
             var form = Application.OpenForms.OfType<frmInputCombination>().Single();
             var grid = Driver.All(form).OfType<DataGridView>().Single();
-            ((DataTable)grid.DataSource).Rows.Add("Kq©", "Ǻ");
-            Driver.All(form).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            var save = Driver.All(form).OfType<Button>().Single(b => b.Text == "Save");
+            int row = grid.NewRowIndex;
+            foreach (int column in new[] { 0, 1 })
+            {
+                grid.CurrentCell = grid[column, row];
+                grid.BeginEdit(false);
+                grid.EditingControl.Text = column == 0 ? "Qx" : "ZZ";
+            }
+            grid.CurrentCell = grid[0, 0];
+            save.PerformClick();
+            grid.CurrentCell = grid[0, grid.NewRowIndex];
+            save.PerformClick();
             form.Close();
 
-            Assert.Equal("Ǻ", main.FindChar("Kq©"));
+            var ds = new DataSet();
+            ds.ReadXml(table);
+            Assert.Equal(row + 1, ds.Tables[0].Rows.Count);
+            Assert.Equal(new object[] { "Qx", "ZZ" }, ds.Tables[0].Rows[row].ItemArray);
+            Assert.Equal("ZZ", main.FindChar("Qx"));
             Assert.Equal("Ą", main.FindChar("kÖ"));
         }
         finally

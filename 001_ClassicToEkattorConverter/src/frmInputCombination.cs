@@ -28,17 +28,35 @@ namespace ClassicToEkattorConverter
             string path = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
             fileName = path + "\\CharCombination.xml";
             ds.ReadXml(fileName);
-            dataGridView1.DataSource = ds.Tables[0];
+
+            // The grid is filled by hand, not bound: under Mono a bound grid loses a row typed into
+            // its blank last row.
+            foreach (DataColumn column in ds.Tables[0].Columns)
+            {
+                dataGridView1.Columns.Add(column.ColumnName, column.ColumnName);
+            }
+            foreach (DataRow row in ds.Tables[0].Rows)
+            {
+                dataGridView1.Rows.Add(row.ItemArray);
+            }
         }
 
         /// <summary>
-        /// Ends the edit in progress, so a row still being typed is saved too, and writes the whole
+        /// Ends the edit in progress, so a row still being typed is saved too, puts the grid's rows
+        /// back into the table in grid order, leaving out the blank last row, and writes the whole
         /// table over CharCombination.xml.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
             dataGridView1.EndEdit();
-            this.BindingContext[ds.Tables[0]].EndCurrentEdit();
+            ds.Tables[0].Rows.Clear();
+            foreach (DataGridViewRow row in dataGridView1.Rows)
+            {
+                if (!row.IsNewRow)
+                {
+                    ds.Tables[0].Rows.Add(row.Cells[0].Value, row.Cells[1].Value);
+                }
+            }
             ds.WriteXml(fileName);
         }
 

@@ -56,6 +56,11 @@ namespace Microsoft.Office.Interop.Word
                     text.Append(line).Append('\r');
                 }
             }
+            // Word's text always ends with a paragraph mark, so a file with no text is one empty paragraph.
+            if (text.Length == 0)
+            {
+                text.Append('\r');
+            }
             app.ActiveDocument = new Document(app, text.ToString());
             return app.ActiveDocument;
         }
