@@ -12,12 +12,12 @@ public class ClassicToEkattorConverterTests
     [Fact]
     public void EkattorToClassicMapsEachCharacter()
     {
-        string file = Driver.NewDocument("ĄĆ ą\r\nĈ");
+        string file = Driver.NewDocument("ĄĆ ą ř\r\nĈř");
 
         var messages = Driver.Click(new Classic2Ekattor(), "Ekattor To Classic", file);
 
         Assert.Empty(messages);
-        Assert.Equal(new[] { "kÖNª Nœy", "Nœ" }, File.ReadAllLines(file + "_conv_Ekattor.doc"));
+        Assert.Equal(new[] { "kÖNª Nœy i", "Nœi" }, File.ReadAllLines(file + "_conv_Ekattor.doc"));
     }
 
     [Fact]

@@ -255,7 +255,7 @@ namespace ClassicToEkattorConverter
              case "\x0158":
              str_ = "h";
 		    break;
-        case "\x0159 ":
+        case "\x0159":
 		    str_ = "i";
 		    break;
              case "\x015a":
@@ -1486,7 +1486,7 @@ namespace ClassicToEkattorConverter
              str_ = "\x0158";
 		    break;
         case "i":
-		    str_ = "\x0159 ";
+		    str_ = "\x0159";
 		    break;
              case "j":
              str_ = "\x015a";

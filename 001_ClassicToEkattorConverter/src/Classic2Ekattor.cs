@@ -57,9 +57,13 @@ namespace ClassicToEkattorConverter
             {
                 fileName = ofd.FileName;            
 
-                // Writes the document's plain text to "<name>.txt". The file is opened right after
-                // this, so if Word fails here, the FileStream open below throws.
-                rtfToTxt(fileName);
+                // Writes the document's plain text to "<name>.txt". If Word fails, nothing is
+                // converted.
+                if (!rtfToTxt(fileName))
+                {
+                    label1.Visible = false;
+                    return;
+                }
                 
                 // The intermediate text file is opened with FileShare.None. Nothing else may hold
                 // it open while it is read, and it is deleted once conversion finishes.
@@ -210,8 +214,9 @@ namespace ClassicToEkattorConverter
             }
             else
             {
-                // Reached when the dialog is cancelled. Nothing is converted, but label1 was
-                // already made visible at the start of the handler.
+                // Reached when the dialog is cancelled. Nothing is converted, and label1, made
+                // visible at the start of the handler, is hidden again.
+                label1.Visible = false;
                 this.Refresh();
             } 
         }
@@ -243,8 +248,8 @@ namespace ClassicToEkattorConverter
                 {
                     // j - length counts upward from 0 as length counts down, so rows are scanned
                     // in file order. With 3 rows, the indexes are 0, 1, 2.
-                    string inputStr = Convert.ToString((string)ds.Tables[0].Rows[j-length][0]).Trim();
-                    string convStr = Convert.ToString((string)ds.Tables[0].Rows[j-length][1]).Trim();                                                           
+                    string inputStr = Convert.ToString(ds.Tables[0].Rows[j-length][0]).Trim();
+                    string convStr = Convert.ToString(ds.Tables[0].Rows[j-length][1]).Trim();                                                           
                     
                     // Trimming means a table entry can never match a key with leading or trailing
                     // spaces. For example, an entry " x" is compared as "x".
@@ -505,7 +510,7 @@ namespace ClassicToEkattorConverter
                 case "Ř":
                     result = "h";
                     break;
-                case "ř ":
+                case "ř":
                     result = "i";
                     break;
                 case "Ś":
@@ -1472,14 +1477,15 @@ namespace ClassicToEkattorConverter
 
         /************************************RTF to Text Convert*****************************/
 
-        void rtfToTxt(string fl_name)
+        bool rtfToTxt(string fl_name)
         {
             object file = fl_name;
             object missing = Type.Missing;
+            ApplicationClass wordApp = null;
 
             try
             {
-                ApplicationClass wordApp = new ApplicationClass();
+                wordApp = new ApplicationClass();
                 Document aDoc = wordApp.Documents.Open(ref file, ref missing, ref missing,
                                                         ref missing, ref missing, ref missing,
                                                         ref missing, ref missing, ref missing,
@@ -1498,14 +1504,19 @@ namespace ClassicToEkattorConverter
 
                 System.IO.File.WriteAllText(fl_name + ".txt", resultText);
 
-                // The document is closed and this Word instance quit only on the success path. An
-                // exception before these lines leaves the instance running.
                 doc.Close(ref missing, ref missing, ref missing);
                 wordApp.Quit(ref missing, ref missing, ref missing);
+                return true;
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Some 'dll' is missing.please Re-install Office ");
+                // The hidden Word instance is quit on failure too, and the error is shown as it is.
+                if (wordApp != null)
+                {
+                    wordApp.Quit(ref missing, ref missing, ref missing);
+                }
+                MessageBox.Show(ex.Message);
+                return false;
             }
         }
 
@@ -1541,7 +1552,11 @@ namespace ClassicToEkattorConverter
             {
                 fileName = ofd.FileName;
 
-                rtfToTxt(fileName);
+                if (!rtfToTxt(fileName))
+                {
+                    label1.Visible = false;
+                    return;
+                }
 
                 FileStream aFile = new FileStream(fileName + ".txt", FileMode.Open,
                                      FileAccess.Read, FileShare.None);
@@ -1655,6 +1670,7 @@ namespace ClassicToEkattorConverter
             }
             else
             {
+                label1.Visible = false;
                 this.Refresh();
             }
         }

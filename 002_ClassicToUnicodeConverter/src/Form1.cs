@@ -61,7 +61,12 @@ namespace ClassicToUnicodeConverter
                 fileName = openFileDialog1.FileName;
 
                 //load file
-                rtfToTxt(fileName);
+                if (!rtfToTxt(fileName))
+                {
+                    label1.Visible = false;
+                    progressBar1.Visible = false;
+                    return;
+                }
                 // rtfToTxt leaves the exported text in fileName + ".txt", and this open needs that
                 // file. The export is written as UTF-8, which matches the reader below.
                 FileStream fs = new FileStream(fileName + ".txt", FileMode.Open, FileAccess.Read, FileShare.None);
@@ -144,7 +149,7 @@ namespace ClassicToUnicodeConverter
                                 count++;
                               
                             }
-                            while (texArrayStr[count + 1] == "¦" || texArrayStr[count + 1] == "¡" || texArrayStr[count + 1] == "^" || texArrayStr[count + 1] == "Ÿ" || texArrayStr[count + 1] == "¥" || texArrayStr[count + 1] == "§" || texArrayStr[count + 1] == "œ" || texArrayStr[count + 1] == "è" || texArrayStr[count + 1] == "©" || texArrayStr[count + 1] == "ø" || texArrayStr[count + 1] == "¬" || texArrayStr[count + 1] == "¢" || texArrayStr[count + 1] == "£" || texArrayStr[count + 1] == "¿" || texArrayStr[count + 1] == "‘" || texArrayStr[count + 1] == "ÍÍ" || texArrayStr[count + 1] == "Œ" || texArrayStr[count + 1] == "’" || texArrayStr[count + 1] == "‹" || texArrayStr[count + 1] == "¨" || texArrayStr[count + 1] == "ª" || texArrayStr[count + 1] == "Ö" || texArrayStr[count + 1] == "«" || texArrayStr[count - 1] == "¤" || texArrayStr[count - 1] == "›" || texArrayStr[count - 1] == "š" || texArrayStr[count - 1] == "™" || texArrayStr[count - 1] == "˜ " || texArrayStr[count - 1] == "®" || texArrayStr[count - 1] == "¯" || texArrayStr[count - 1] == "—" || texArrayStr[count - 1] == "”" || texArrayStr[count - 1] == "•");
+                            while (texArrayStr[count + 1] == "¦" || texArrayStr[count + 1] == "¡" || texArrayStr[count + 1] == "^" || texArrayStr[count + 1] == "Ÿ" || texArrayStr[count + 1] == "¥" || texArrayStr[count + 1] == "§" || texArrayStr[count + 1] == "œ" || texArrayStr[count + 1] == "è" || texArrayStr[count + 1] == "©" || texArrayStr[count + 1] == "ø" || texArrayStr[count + 1] == "¬" || texArrayStr[count + 1] == "¢" || texArrayStr[count + 1] == "£" || texArrayStr[count + 1] == "¿" || texArrayStr[count + 1] == "‘" || texArrayStr[count + 1] == "Í" || texArrayStr[count + 1] == "Œ" || texArrayStr[count + 1] == "’" || texArrayStr[count + 1] == "‹" || texArrayStr[count + 1] == "¨" || texArrayStr[count + 1] == "ª" || texArrayStr[count + 1] == "Ö" || texArrayStr[count + 1] == "«" || texArrayStr[count - 1] == "¤" || texArrayStr[count - 1] == "›" || texArrayStr[count - 1] == "š" || texArrayStr[count - 1] == "™" || texArrayStr[count - 1] == "˜" || texArrayStr[count - 1] == "®" || texArrayStr[count - 1] == "¯" || texArrayStr[count - 1] == "—" || texArrayStr[count - 1] == "”" || texArrayStr[count - 1] == "•");
                         }
                     }
                     catch (Exception ewww)
@@ -167,7 +172,7 @@ namespace ClassicToUnicodeConverter
                         cvText = texArrayStr[count2];
                         if (cvText == "©")
                         {
-                            while(texArrayStr[count2 - 1] == "¦" || texArrayStr[count2 - 1] == "¡" || texArrayStr[count2 - 1] == "^" || texArrayStr[count2 - 1] == "Ÿ" || texArrayStr[count2 - 1] == "¥" || texArrayStr[count2 - 1] == "§" || texArrayStr[count2 - 1] == "œ" || texArrayStr[count2 - 1] == "è" || texArrayStr[count2 - 1] == "ø" || texArrayStr[count2 - 1] == "¬" || texArrayStr[count2 - 1] == "¢" || texArrayStr[count2 - 1] == "£" || texArrayStr[count2 - 1] == "¿" || texArrayStr[count2 - 1] == "‘" || texArrayStr[count2 - 1] == "ÍÍ" || texArrayStr[count2 - 1] == "Œ" || texArrayStr[count2 - 1] == "’" || texArrayStr[count2 - 1] == "‹" || texArrayStr[count2 - 1] == "¨" || texArrayStr[count2 - 1] == "ª" || texArrayStr[count2 - 1] == "Ö" || texArrayStr[count2 - 1] == "«" || texArrayStr[count2 - 1] == "s" || texArrayStr[count2 - 1] == "t" || texArrayStr[count2 - 1] == "u" || texArrayStr[count2 - 2] == "¤" || texArrayStr[count2 - 2] == "›" || texArrayStr[count2 - 2] == "š" || texArrayStr[count2 - 2] == "™" || texArrayStr[count2 - 2] == "˜ " || texArrayStr[count2 - 2] == "®" || texArrayStr[count2 - 2] == "¯" || texArrayStr[count2 - 2] == "—" || texArrayStr[count2 - 2] == "”" || texArrayStr[count2 - 2] == "•")
+                            while(texArrayStr[count2 - 1] == "¦" || texArrayStr[count2 - 1] == "¡" || texArrayStr[count2 - 1] == "^" || texArrayStr[count2 - 1] == "Ÿ" || texArrayStr[count2 - 1] == "¥" || texArrayStr[count2 - 1] == "§" || texArrayStr[count2 - 1] == "œ" || texArrayStr[count2 - 1] == "è" || texArrayStr[count2 - 1] == "ø" || texArrayStr[count2 - 1] == "¬" || texArrayStr[count2 - 1] == "¢" || texArrayStr[count2 - 1] == "£" || texArrayStr[count2 - 1] == "¿" || texArrayStr[count2 - 1] == "‘" || texArrayStr[count2 - 1] == "Í" || texArrayStr[count2 - 1] == "Œ" || texArrayStr[count2 - 1] == "’" || texArrayStr[count2 - 1] == "‹" || texArrayStr[count2 - 1] == "¨" || texArrayStr[count2 - 1] == "ª" || texArrayStr[count2 - 1] == "Ö" || texArrayStr[count2 - 1] == "«" || texArrayStr[count2 - 1] == "s" || texArrayStr[count2 - 1] == "t" || texArrayStr[count2 - 1] == "u" || (count2 > 1 && (texArrayStr[count2 - 2] == "¤" || texArrayStr[count2 - 2] == "›" || texArrayStr[count2 - 2] == "š" || texArrayStr[count2 - 2] == "™" || texArrayStr[count2 - 2] == "˜" || texArrayStr[count2 - 2] == "®" || texArrayStr[count2 - 2] == "¯" || texArrayStr[count2 - 2] == "—" || texArrayStr[count2 - 2] == "”" || texArrayStr[count2 - 2] == "•")))
                             {
                                 bText = texArrayStr[count2 - 1];
                                 texArrayStr[count2 - 1] = cvText;
@@ -323,12 +328,16 @@ namespace ClassicToUnicodeConverter
                         ref missingObj, ref missingObj, ref missingObj, ref missingObj, ref missingObj,
                         ref missingObj);
                 
-                // The progress UI is hidden again only at the end of a completed run.
+                // The progress UI is hidden again at the end of a run.
                 label1.Visible = false;
                 progressBar1.Visible = false;
             }
             else
+            {
+                label1.Visible = false;
+                progressBar1.Visible = false;
                 this.Refresh();
+            }
         }
         /// <summary>
         /// Maps one legacy character to its Unicode text. A character with no case comes back
@@ -942,7 +951,7 @@ namespace ClassicToUnicodeConverter
         
 
             //ConvertRtfToTxt
-            private void rtfToTxt(string fl_name)
+            private bool rtfToTxt(string fl_name)
             {
 
                 // Opens the document in a new Word instance, which is hidden by default, writes
@@ -953,10 +962,11 @@ namespace ClassicToUnicodeConverter
                 object filename_g = fl_name;
 
                 object missingg = System.Reflection.Missing.Value;
+                Microsoft.Office.Interop.Word.ApplicationClass WordApp = null;
 
                 try
                 {
-                    Microsoft.Office.Interop.Word.ApplicationClass WordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
+                    WordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
 
                     Microsoft.Office.Interop.Word.Document aaa = WordApp.Documents.Open(ref filename_g,
                                       ref missingg, ref missingg, ref missingg, ref missingg, ref missingg,
@@ -968,12 +978,17 @@ namespace ClassicToUnicodeConverter
                     System.IO.File.WriteAllText(fl_name + ".txt", docText);
                     thisDoc.Close(ref missingg, ref missingg, ref missingg);
                     WordApp.Quit(ref missingg, ref missingg, ref missingg);
+                    return true;
                 }
                 catch (Exception er)
                 {
-                    // On failure only this message is shown. If the failure comes before
-                    // WriteAllText, there is no .txt file for Start_Click to open afterwards.
-                    MessageBox.Show("Some 'dll' is missing.please Re-install Office ");
+                    // On failure Word is quit, the error is shown and Start_Click converts nothing.
+                    if (WordApp != null)
+                    {
+                        WordApp.Quit(ref missingg, ref missingg, ref missingg);
+                    }
+                    MessageBox.Show(er.Message);
+                    return false;
 
 
                 }

@@ -25,11 +25,13 @@ namespace Converter
         String fileName;
         int[] array;
         /// <summary>
-        /// Working buffers for one line at a time. They are reused for every line and never
-        /// cleared; only the counters reset, so slots past the current count still hold values from
-        /// earlier lines. There are four arrays of 10,000,000 references each, so 40,000,000 slots
-        /// (about 320 MB in a 64-bit process, half that in 32-bit) are allocated when the form is
-        /// constructed. A line whose glyph count passes that size throws IndexOutOfRangeException.
+        /// Working buffers for one line at a time. They are reused for every line and not cleared
+        /// as a whole; only the counters reset, so slots past the current count still hold values
+        /// from earlier lines, except the one just past the line in temp_array and sorted_array,
+        /// which is emptied before the passes read it. There are four arrays of 10,000,000
+        /// references each, so 40,000,000 slots (about 320 MB in a 64-bit process, half that in
+        /// 32-bit) are allocated when the form is constructed. A line whose glyph count passes
+        /// that size throws IndexOutOfRangeException.
         /// </summary>
         string[] temp_array = new string[10000000];
         string[] sorted_array = new string[10000000];
@@ -136,9 +138,13 @@ namespace Converter
             {
                 fileName = dlg.FileName;
                 // rtfToTxt must write fileName + ".txt" before the open below. It catches its own
-                // exceptions, so a failed export shows up here as FileNotFoundException from
-                // FileMode.Open.
-                rtfToTxt(fileName);
+                // exceptions and returns false, and then nothing is converted.
+                if (!rtfToTxt(fileName))
+                {
+                    label1.Visible = false;
+                    progressBar1.Visible = false;
+                    return;
+                }
 
                 // Example: choosing "report.docx" reads "report.docx.txt" and writes
                 // "report.docx.doc" in the same folder. FileMode.Create overwrites any earlier
@@ -402,6 +408,9 @@ namespace Converter
                         }
 
                     }
+                    // The slot past the line is emptied, so the look-ahead below does not read a
+                    // glyph left there by an earlier, longer line.
+                    temp_array[k] = null;
 
 
                     // Conjunct pass: each "&" is resolved with its neighbours into a ligature, a
@@ -455,7 +464,7 @@ namespace Converter
 
                                         sorted_array[l] = temp_array[x + 1];
                                         sorted_array[l + 1] = temp_array[x + 2];
-                                        l++;
+                                        l = l + 2;
                                         x = x + 2;
 
                                     }
@@ -493,7 +502,7 @@ namespace Converter
 
                                         sorted_array[l] = temp_array[x + 1];
                                         sorted_array[l + 1] = temp_array[x + 2];
-                                        l++;
+                                        l = l + 2;
                                         x = x + 2;
 
                                     }
@@ -527,6 +536,8 @@ namespace Converter
 
 
 
+
+                    sorted_array[l] = null;
 
                     // Pair pass: two adjacent entries merge into one glyph and the second is
                     // skipped. It only sees "&" entries the conjunct pass left alone. A pair that
@@ -823,7 +834,11 @@ namespace Converter
                
             }
             else
+            {
+                label1.Visible = false;
+                progressBar1.Visible = false;
                 this.Refresh();
+            }
 
         }
 
@@ -1841,7 +1856,7 @@ namespace Converter
                 return return_half_val1;
 
             }
-            else if (val1 == "b" && val2 == "U" || val2 == "`")
+            else if (val1 == "b" && (val2 == "U" || val2 == "`"))
             {
                 return_half_val1 = "›";
                 return return_half_val1;
@@ -2164,7 +2179,7 @@ namespace Converter
         /// replacing any earlier file. File.WriteAllText without an encoding writes UTF-8, which
         /// matches the UTF-8 reader in the click handler.
         /// </summary>
-        private void rtfToTxt(string fl_name)
+        private bool rtfToTxt(string fl_name)
         {
             object fileName = fl_name;
             object nullobject = Missing.Value;
@@ -2203,13 +2218,13 @@ namespace Converter
 
                 openedDoc.Close(ref nullobject, ref nullobject, ref nullobject);
 
-
+                return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Every exception type lands here, not only a missing interop assembly. A file
-                // that Word cannot open shows this same message, and the .txt may not be written.
-                MessageBox.Show("Some 'dll' is missing.please Re-install Office ");
+                // Every exception type lands here, and its own message is shown.
+                MessageBox.Show(ex.Message);
+                return false;
             }
         }
     }
