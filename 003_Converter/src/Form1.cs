@@ -537,6 +537,7 @@ namespace Converter
 
 
 
+                    // Likewise for the entries, so the pair pass's look-ahead ends with the line.
                     sorted_array[l] = null;
 
                     // Pair pass: two adjacent entries merge into one glyph and the second is
@@ -2177,7 +2178,7 @@ namespace Converter
         /// <summary>
         /// Opens the document in a new Word instance and writes its plain text to fl_name + ".txt",
         /// replacing any earlier file. File.WriteAllText without an encoding writes UTF-8, which
-        /// matches the UTF-8 reader in the click handler.
+        /// matches the UTF-8 reader in the click handler. Returns false when Word fails.
         /// </summary>
         private bool rtfToTxt(string fl_name)
         {
